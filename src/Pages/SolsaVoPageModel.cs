@@ -1,0 +1,16 @@
+using Zalvotia.Ics.SolsaVo.Localization;
+using Volo.Abp.AspNetCore.Mvc.UI.RazorPages;
+
+namespace Zalvotia.Ics.SolsaVo.Web.Pages;
+/* Inherit your PageModel classes from this class. */
+public abstract class SolsaVoPageModel : AbpPageModel
+{
+    protected SolsaVoPageModel()
+    {
+        // Display names on view models are looked up in this resource, so field labels come from
+        // its localization keys.
+        LocalizationResourceType = typeof(SolsaVoResource);
+        // Ties ObjectMapper to this web module so the profile above is the one applied.
+        ObjectMapperContext = typeof(SolsaVoWebModule);
+    }
+}
