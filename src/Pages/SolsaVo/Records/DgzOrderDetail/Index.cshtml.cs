@@ -16,10 +16,7 @@ namespace Zalvotia.Ics.SolsaVo.Web.Pages.SolsaVo.Records.DgzOrderDetail
         [BindProperty(SupportsGet = true)]
         public long OrderId { get; set; }
 
-        /// <summary>
-        /// PileLength uses the pile-pipe order-number localization key for its label.
-        /// </summary>
-        [Display(Name = "DgzPilePipeOrderNo")]
+        [Display(Name = "DgzOrderDetailPileLength")]
         public string PileLength { get; set; }
 
         public virtual async Task OnGetAsync()
