@@ -27,14 +27,12 @@ public class SolsaVoMenuContributor : IMenuContributor
 
         // Each menu item name is also used as a permission name, so the permission definitions
         // must use the same strings.
-        bool DgzPilePipeChecker = await context.IsGrantedAsync(SolsaVoMenus.DgzPilePipe);
-        if (DgzPilePipeChecker)
+        if (await context.IsGrantedAsync(SolsaVoMenus.DgzPilePipe))
         {
             group.AddItem(new ApplicationMenuItem(SolsaVoMenus.DgzPilePipe, l["Menu:DgzPilePipe"], url: "/SolsaVo/Records/DgzPilePipe"));
         }
 
-        bool DgzOrderInfoChecker = await context.IsGrantedAsync(SolsaVoMenus.DgzOrderInfo);
-        if (DgzOrderInfoChecker)
+        if (await context.IsGrantedAsync(SolsaVoMenus.DgzOrderInfo))
         {
             group.AddItem(new ApplicationMenuItem(SolsaVoMenus.DgzOrderInfo, l["Menu:DgzOrderInfo"], url: "/SolsaVo/Records/DgzOrderInfo"));
         }
