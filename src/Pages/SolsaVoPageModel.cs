@@ -10,7 +10,7 @@ public abstract class SolsaVoPageModel : AbpPageModel
         // Display names on view models are looked up in this resource, so field labels come from
         // its localization keys.
         LocalizationResourceType = typeof(SolsaVoResource);
-        // Ties ObjectMapper to this web module so the profile above is the one applied.
+        // Ties ObjectMapper to this web module so its AutoMapper profiles are the ones applied.
         ObjectMapperContext = typeof(SolsaVoWebModule);
     }
 }
